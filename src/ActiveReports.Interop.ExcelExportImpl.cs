@@ -356,6 +356,14 @@ namespace ActiveReportsExcelExport {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         public virtual extern void Export([In()] [MarshalAs(UnmanagedType.IUnknown)] object pagesColl);
+        
+        public virtual extern event IExcelExportEvents_ExportStartEventHandler ExportStart;
+        
+        public virtual extern event IExcelExportEvents_ExportEndEventHandler ExportEnd;
+        
+        public virtual extern event IExcelExportEvents_ExportPageStartEventHandler ExportPageStart;
+        
+        public virtual extern event IExcelExportEvents_ExportPageEndEventHandler ExportPageEnd;
     }
     
     [ComImport()]

@@ -5,6 +5,33 @@ namespace ActiveReportsExcelExport
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    [ComImport, Guid("57387500-69F8-11D3-93D8-00C04FA372BC"), CoClass(typeof(ARExportExcelClass))]
+    public interface ARExportExcel : IExcelExport, IExcelExportEvents_Event
+    {
+    }
+
+    public interface DDCell
+    {
+    }
+
+    public interface DDColumn
+    {
+    }
+
+    public interface DDRow
+    {
+    }
+
+    [ComImport, Guid("30B27894-87EF-11D3-940C-00C04FA372BC"), CoClass(typeof(DDSheetClass))]
+    public interface DDSheet : IDDSheet
+    {
+    }
+
+    [ComImport, Guid("A31CC8F9-A0BE-11D2-ACA7-00C04FA372BC"), CoClass(typeof(DDSheetsClass))]
+    public interface DDSheets : IDDSheets
+    {
+    }
+
     /// <summary>
     /// The default member "Item" lets a language that uses default properties write sheets(index)
     /// instead of sheets.Item(index).
@@ -69,6 +96,15 @@ namespace ActiveReportsExcelExport
         void ExportPageStart([In] int PageNumber);
         [MethodImpl(MethodImplOptions.InternalCall), PreserveSig, DispId(0x102)]
         void ExportPageEnd([In] int PageNumber);
+    }
+
+    [ComVisible(false), ComEventInterface(typeof(IExcelExportEvents), typeof(IExcelExportEvents_EventProvider))]
+    public interface IExcelExportEvents_Event
+    {
+        event IExcelExportEvents_ExportStartEventHandler ExportStart;
+        event IExcelExportEvents_ExportEndEventHandler ExportEnd;
+        event IExcelExportEvents_ExportPageStartEventHandler ExportPageStart;
+        event IExcelExportEvents_ExportPageEndEventHandler ExportPageEnd;
     }
 
     /// <summary>
@@ -156,6 +192,11 @@ namespace ActiveReportsExcelExport
         SBVertAlignCenter = 1,
         SBVertAlignBottom = 2,
         SBVertJustify = 3
+    }
+
+    [ComImport, Guid("A31CC8F3-A0BE-11D2-ACA7-00C04FA372BC"), CoClass(typeof(SpreadBuilderClass))]
+    public interface SpreadBuilder : ISpreadBuilder
+    {
     }
 
     /// <summary>
