@@ -357,6 +357,19 @@ namespace ActiveReportsExcelExport {
         [DispId(3)]
         public virtual extern void Export([In()] [MarshalAs(UnmanagedType.IUnknown)] object pagesColl);
         
+        [DispId(0)]
+        public virtual extern string FileName {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(0)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
         public virtual extern event IExcelExportEvents_ExportStartEventHandler ExportStart;
         
         public virtual extern event IExcelExportEvents_ExportEndEventHandler ExportEnd;
@@ -459,6 +472,19 @@ namespace ActiveReportsExcelExport {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         void Export([In()] [MarshalAs(UnmanagedType.IUnknown)] object pagesColl);
+        
+        [DispId(0)]
+        string FileName {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(0)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
     }
     
     [ComImport()]

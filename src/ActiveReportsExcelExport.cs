@@ -75,6 +75,8 @@ namespace ActiveReportsExcelExport
         void DoVerb([In] short verb);
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         void Export([In, MarshalAs(UnmanagedType.IUnknown)] object pagesColl);
+        [DispId(0)]
+        string FileName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] get; [param: In, MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] set; }
     }
 
     /// <summary>

@@ -15,6 +15,9 @@ namespace ActiveReportsExcelExport
         private int lastCookie;
         private IExcelExportEvents_Event provider;
 
+        // Kept as given: writing the file is the component's work, which is not rebuilt here.
+        public string FileName { get; set; }
+
         public void QueryInfo(short id, out object pValue) { throw new NotImplementedException(); }
 
         public void DoVerb(short verb) { throw new NotImplementedException(); }
