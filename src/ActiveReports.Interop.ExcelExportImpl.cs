@@ -339,7 +339,7 @@ namespace ActiveReportsExcelExport {
     [TypeLibType(((short)(2)))]
     [ComSourceInterfaces("ActiveReportsExcelExport.IExcelExportEvents\0\0")]
     [DefaultMember("FileName")]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("A31CC8EE-A0BE-11D2-ACA7-00C04FA372BC")]
     public class ARExportExcelClass : IExcelExport, ARExportExcel, IExcelExportEvents_Event {
         
@@ -381,7 +381,7 @@ namespace ActiveReportsExcelExport {
     
     [ComImport()]
     [Guid("A31CC8F4-A0BE-11D2-ACA7-00C04FA372BC")]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class DDSheetClass : IDDSheet, DDSheet {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -415,7 +415,7 @@ namespace ActiveReportsExcelExport {
     [ComImport()]
     [TypeLibType(((short)(2)))]
     [Guid("A31CC8F8-A0BE-11D2-ACA7-00C04FA372BC")]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     [DefaultMember("Item")]
     public class DDSheetsClass : IDDSheets, DDSheets, System.Collections.IEnumerable {
         
